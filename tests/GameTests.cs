@@ -77,27 +77,19 @@ public class GameTests
         Assert.Equal("とくてん：10てん！", TextOf("pointText"));
     }
 
-    // y -50 is still in the band, -50.5 is not; 47.5 is, 51.5 is not.
+    // After the flight, the first line keeps the run going and the second ends it: y -50 is still
+    // in the band and -50.5 is not, 47.5 is and 51.5 is not; boll2 is not tagged, boll is.
     [Theory]
-    [InlineData("99", "")]
-    [InlineData("120 return", "10 return")]
-    public void LeavingTheBandEndsTheRun(string inBand, string outOfBand)
+    [InlineData(0, "99", "")]
+    [InlineData(0, "120 return", "10 return")]
+    [InlineData(13, "hit:boll2", "hit:boll")]
+    public void LeavingTheBandOrHittingBollEndsTheRun(int cycles, string goesOn, string ends)
     {
         Begin("Main");
-        Program.Run(inBand);
+        Fly(cycles);
+        Program.Run(goesOn);
         Assert.Equal("Main", SceneManager.loaded);
-        Program.Run(outOfBand);
-        Assert.Equal("Gameover", SceneManager.loaded);
-    }
-
-    [Fact]
-    public void HittingBollEndsTheRunButBoll2DoesNot()
-    {
-        Begin("Main");
-        Fly(13);
-        Program.Run("hit:boll2");
-        Assert.Equal("Main", SceneManager.loaded);
-        Program.Run("hit:boll");
+        Program.Run(ends);
         Assert.Equal("Gameover", SceneManager.loaded);
     }
 
