@@ -24,9 +24,11 @@ public class BirdChangeScript: MonoBehaviour{
             bird1.SetActive(true);
             bird2.SetActive(false);
 
-            // Play is called on every frame the key is held, so the clip restarts from its start
-            // each frame.
-            audioSource.Play();
+            // Plays once per press, so the clip is not restarted while the key is held.
+            if (Input.GetKeyDown("up"))
+            {
+                audioSource.Play();
+            }
         }
         // This check runs after the "up" check, so bird2 is shown when both keys are held.
         if (Input.GetKey("down"))

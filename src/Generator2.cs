@@ -25,8 +25,8 @@ public class Generator2 : MonoBehaviour
         {
             Instantiate(boll, new Vector3(0, Random.Range(100, -100), 0), Quaternion.identity);
         }
-        // The timer never rises above startTime, so with startTime 3 boll2 spawns on every frame.
-        if (timer <= 3)
+        // boll2 spawns in the last second of each cycle, as Generator1's boll does.
+        if (timer <= 1)
         {
             Instantiate(boll2, new Vector3(0, Random.Range(80, -80), 0), Quaternion.identity);
         }

@@ -18,7 +18,7 @@ public class birdScript : MonoBehaviour
         birdtime += Time.deltaTime;
         // The loop lasts 46 seconds: left, up, right, down. At exact boundary values, no branch
         // moves the object.
-        if(birdtime > 1 && birdtime < 15)
+        if(birdtime > 0 && birdtime < 15)
         {
             transform.position += new Vector3(-speed, 0, 0);
         }

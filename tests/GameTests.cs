@@ -99,18 +99,19 @@ public class GameTests
         Begin("Main");
         Fly(11);
         Assert.Equal(0, Count("boll"));
-        Assert.Equal(111, Count("boll2"));
-        var first = Find("boll2");
-        Assert.Equal(11f, first.transform.position.x, 3);
+        Assert.Equal(0, Count("boll2"));
         Fly(3);
         Assert.Equal(21, Count("boll"));
+        var first = Find("boll2");
+        Assert.Equal(2f, first.transform.position.x, 3);
         Fly(4);
         Assert.Equal(92, Count("boll"));
+        Assert.Equal(61, Count("boll2"));
         Fly(12);
         Assert.Equal(92, Count("boll"));
-        Fly(29);
+        Fly(41);
         Assert.Contains(first, SceneManager.objects);
-        Fly(2);
+        Fly(1);
         Assert.DoesNotContain(first, SceneManager.objects);
     }
 
@@ -120,15 +121,15 @@ public class GameTests
         Begin("Title");
         var bird = Find("bird").transform;
         Program.Run("899");
-        Assert.Equal((-850f, 0f), (bird.position.x, bird.position.y));
+        Assert.Equal((-910f, 0f), (bird.position.x, bird.position.y));
         Program.Run("480");
-        Assert.Equal((-850f, 480f), (bird.position.x, bird.position.y));
+        Assert.Equal((-910f, 480f), (bird.position.x, bird.position.y));
         Program.Run("900");
-        Assert.Equal((50f, 480f), (bird.position.x, bird.position.y));
+        Assert.Equal((-10f, 480f), (bird.position.x, bird.position.y));
         Program.Run("480");
-        Assert.Equal((50f, 0f), (bird.position.x, bird.position.y));
+        Assert.Equal((-10f, 0f), (bird.position.x, bird.position.y));
         Program.Run("120");
-        Assert.True(bird.position.x < 50);
+        Assert.True(bird.position.x < -10);
     }
 
     [Fact]

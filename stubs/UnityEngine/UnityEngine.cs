@@ -127,7 +127,9 @@ namespace UnityEngine
 
         public static bool GetKey(KeyCode key) => GetKey(key.ToString().ToLower());
 
-        public static bool GetKeyDown(KeyCode key) => GetKey(key) && !heldBefore.Contains(key.ToString().ToLower());
+        public static bool GetKeyDown(string name) => GetKey(name) && !heldBefore.Contains(name);
+
+        public static bool GetKeyDown(KeyCode key) => GetKeyDown(key.ToString().ToLower());
     }
 
     public static class Random
