@@ -11,7 +11,7 @@ public class Result : MonoBehaviour
     {
         // Reads statics left by TimeScript and playerScript in the previous scene. "N0" rounds to
         // whole numbers.
-        Timeresult.text = "じかん： " + TimeScript.getScore().ToString("N0") + " びょう!";
+        Timeresult.text = "じかん： " + TimeScript.getTime().ToString("N0") + " びょう!";
         Scoreresult.text = "とくてん： " + TimeScript.getPoint().ToString("N0") + " てん!";
         Pushcount.text = "押した回数：" + playerScript.getpushcount().ToString("N0") + "かい！";
     }

@@ -39,7 +39,7 @@ public class TimeScript : MonoBehaviour
 
     }
 
-    public static float getScore()
+    public static float getTime()
     {
         return timer;
     }
